@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Runtime.InteropServices;
 
 namespace Send_SMSMessage
@@ -16,8 +16,8 @@ namespace Send_SMSMessage
 	/// </summary>
 	public class frmSendSMSMessage : System.Windows.Forms.Form
 	{
-		private System.Data.OleDb.OleDbConnection oleDbCn;
-		private System.Data.OleDb.OleDbCommand oleDbCmd;
+		private System.Data.Odbc.OdbcConnection oleDbCn;
+		private System.Data.Odbc.OdbcCommand oleDbCmd;
 		private System.Data.Odbc.OdbcConnection mDbConnection;
 		private System.Data.Odbc.OdbcCommand mDbCommand;
 		private System.Windows.Forms.Panel panel1;
@@ -96,11 +96,11 @@ namespace Send_SMSMessage
 
 		private void ConnectionMSSQL()
 		{
-			oleDbCn.ConnectionString = @"Provider=SQLOLEDB;Data Source=203.0.113.205,1486;User ID=SUREMSG;Password=YOUR_PASSWORD;Initial Catalog=SUREMSG;OLEDB.NET=true";
+			oleDbCn.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["MSSQL"].ConnectionString;
 			oleDbCn.Open();
 			// Every query in the form shares this one command object. Each caller sets Connection
 			// and CommandText and clears Parameters, so no caller inherits another's state.
-			oleDbCmd = new OleDbCommand();
+			oleDbCmd = new OdbcCommand();
 
 		}
 
@@ -108,7 +108,7 @@ namespace Send_SMSMessage
 		{
 			// The connections are created here because the Connection methods only set the string
 			// and open.
-			oleDbCn = new OleDbConnection();
+			oleDbCn = new OdbcConnection();
 			mDbConnection = new System.Data.Odbc.OdbcConnection();
 			// This must run before sbComboSetting and sbComboSettingGRP, which use oleDbCmd
 			// created here.
@@ -159,7 +159,7 @@ namespace Send_SMSMessage
 			oleDbCmd.Connection = this.oleDbCn;
 			oleDbCmd.CommandText = pstrSql;
 
-			OleDbDataAdapter ad = new OleDbDataAdapter( oleDbCmd );
+			OdbcDataAdapter ad = new OdbcDataAdapter( oleDbCmd );
 			DataTable dt = new DataTable();
 
 			ad.Fill( dt );
@@ -198,7 +198,7 @@ namespace Send_SMSMessage
 			oleDbCmd.Connection = this.oleDbCn;
 			oleDbCmd.CommandText = pstrSql;
 
-			OleDbDataAdapter ad = new OleDbDataAdapter( oleDbCmd );
+			OdbcDataAdapter ad = new OdbcDataAdapter( oleDbCmd );
 			DataTable dt = new DataTable();
 
 			ad.Fill( dt );
@@ -267,7 +267,7 @@ namespace Send_SMSMessage
 				oleDbCmd.Connection = this.oleDbCn;
 				oleDbCmd.CommandText = pstrSql;
 				oleDbCmd.Parameters.Clear();
-				// OLE DB binds "?" by position, so a value is added only when the SQL above has a
+				// ODBC binds "?" by position, so a value is added only when the SQL above has a
 				// placeholder. The "00" and "50" branches have none, and "40" and the default
 				// branch have exactly one.
 				if( pstrCode != "00" && pstrCode != "50" )
@@ -275,7 +275,7 @@ namespace Send_SMSMessage
 					oleDbCmd.Parameters.AddWithValue( "?", pstrCode );
 				}
 				
-				OleDbDataAdapter ad = new OleDbDataAdapter( oleDbCmd );
+				OdbcDataAdapter ad = new OdbcDataAdapter( oleDbCmd );
 				DataTable dt = new DataTable();
 
 				ad.Fill( dt );
@@ -323,7 +323,7 @@ namespace Send_SMSMessage
 				oleDbCmd.Parameters.Clear();
 				oleDbCmd.Parameters.AddWithValue( "?", this.spdBSCD.winSpread_Sheet1.Cells[i, this.spdBSCD.winSpread_Sheet1.Columns["ADDECD"].Index].Value.ToString() );
 				
-				OleDbDataAdapter ad = new OleDbDataAdapter( oleDbCmd );
+				OdbcDataAdapter ad = new OdbcDataAdapter( oleDbCmd );
 				DataTable dt = new DataTable();
 			
 				ad.Fill( dt );
@@ -370,7 +370,7 @@ namespace Send_SMSMessage
 			// This is a substring match: "kim" becomes "%kim%". An empty box matches every name.
 			oleDbCmd.Parameters.AddWithValue( "?", "%" + rsUSER + "%" );
 				
-			OleDbDataAdapter ad = new OleDbDataAdapter( oleDbCmd );
+			OdbcDataAdapter ad = new OdbcDataAdapter( oleDbCmd );
 			DataTable dt = new DataTable();
 			
 			ad.Fill( dt );
@@ -677,7 +677,7 @@ namespace Send_SMSMessage
 		{
 			try
 			{
-				string connString = "Driver={iSeries Access ODBC Driver}; System=203.0.113.193;uid=SMLLIS;pwd=YOUR_PASSWORD;";
+				string connString = System.Configuration.ConfigurationManager.ConnectionStrings["DB2"].ConnectionString;
 				mDbConnection.ConnectionString = connString;
 				// The catch is empty, so callers must check the connection State rather than
 				// expect an exception.
@@ -770,7 +770,7 @@ namespace Send_SMSMessage
 			oleDbCmd.Parameters.Clear();
 			oleDbCmd.Parameters.AddWithValue( "?", cboGrp.Text.Trim() );
 				
-			OleDbDataAdapter ad = new OleDbDataAdapter( oleDbCmd );
+			OdbcDataAdapter ad = new OdbcDataAdapter( oleDbCmd );
 			DataTable dt = new DataTable();
 			
 			ad.Fill( dt );
@@ -975,12 +975,12 @@ namespace Send_SMSMessage
 			this.panel1.Controls.Add(this.cboPhoneNumber);
 			this.panel1.Controls.Add(this.label3);
 			this.panel1.Controls.Add(this.cboGBN);
-			this.panel1.Controls.Add(this.lblOrder);
 			this.panel1.Controls.Add(this.btnSend);
 			this.panel1.Controls.Add(this.btnBSCD);
 			this.panel1.Controls.Add(this.label1);
 			this.panel1.Controls.Add(this.pictureBox1);
 			this.panel1.Controls.Add(this.label2);
+			this.panel1.Controls.Add(this.lblOrder);
 			this.panel1.Location = new System.Drawing.Point(0, 0);
 			this.panel1.Name = "panel1";
 			this.panel1.Size = new System.Drawing.Size(856, 37);
