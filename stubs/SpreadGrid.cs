@@ -19,7 +19,6 @@ namespace SpreadGrid
 		{
 			grid.Dock = DockStyle.Fill;
 			grid.AllowUserToAddRows = false;
-			grid.AllowUserToDeleteRows = false;
 			// A check box's click is kept at once, as in Spread, not when the cell is left.
 			grid.CurrentCellDirtyStateChanged += delegate { grid.CommitEdit( DataGridViewDataErrorContexts.Commit ); };
 			grid.CellDoubleClick += grid_CellDoubleClick;

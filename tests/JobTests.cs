@@ -344,6 +344,7 @@ namespace Send_SMSMessage.Tests
 		[Fact]
 		public void Close_KeepsTheSenderForTheNextStart()
 		{
+			File.Delete( Window.IniFile );
 			Db.LoadSenders( "031-700-2000", "02-2000-1000" );
 
 			Window.Run( w => w.Get<ComboBox>( "cboPhoneNumber" ).SelectedIndex = 1 );
