@@ -10,7 +10,6 @@ namespace Send_SMSMessage
 	/// </summary>
 	public class frmBSCD : System.Windows.Forms.Form
 	{
-		private System.Data.Odbc.OdbcConnection odbcCn;
 		private SpreadGrid.WinGrid spdBSCD;
 		private System.Windows.Forms.Button btnOK;
 
@@ -39,8 +38,8 @@ namespace Send_SMSMessage
 			pstrSql += "  FROM FENBETO_ADDEPP " + "\r" + "\n";
 			pstrSql += " ORDER BY ADDECD " + "\r" + "\n";
 
-			odbcCn = new System.Data.Odbc.OdbcConnection( System.Configuration.ConfigurationManager.ConnectionStrings["MSSQL"].ConnectionString );
-			System.Data.Odbc.OdbcDataAdapter ad = new System.Data.Odbc.OdbcDataAdapter( pstrSql, odbcCn );
+			// The adapter opens the connection for the Fill and closes it again.
+			System.Data.Odbc.OdbcDataAdapter ad = new System.Data.Odbc.OdbcDataAdapter( pstrSql, System.Configuration.ConfigurationManager.ConnectionStrings["MSSQL"].ConnectionString );
 			DataTable dt = new DataTable();
 
 			ad.Fill( dt );
@@ -78,10 +77,6 @@ namespace Send_SMSMessage
 				if (components != null) 
 				{
 					components.Dispose();
-				}
-				if (odbcCn != null)
-				{
-					odbcCn.Dispose();
 				}
 			}
 			base.Dispose( disposing );

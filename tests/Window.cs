@@ -162,7 +162,7 @@ namespace Send_SMSMessage.Tests
 	{
 		public static int Exec( string sql, params object[] values )
 		{
-			using( OdbcConnection connection = Open( "MSSQL" ) )
+			using( OdbcConnection connection = Open() )
 			{
 				return Command( connection, sql, values ).ExecuteNonQuery();
 			}
@@ -170,7 +170,7 @@ namespace Send_SMSMessage.Tests
 
 		public static List<string> Column( string sql, params object[] values )
 		{
-			using( OdbcConnection connection = Open( "MSSQL" ) )
+			using( OdbcConnection connection = Open() )
 			{
 				DataTable table = new DataTable();
 				new OdbcDataAdapter( Command( connection, sql, values ) ).Fill( table );
@@ -178,9 +178,9 @@ namespace Send_SMSMessage.Tests
 			}
 		}
 
-		private static OdbcConnection Open( string name )
+		private static OdbcConnection Open()
 		{
-			OdbcConnection connection = new OdbcConnection( ConfigurationManager.ConnectionStrings[name].ConnectionString );
+			OdbcConnection connection = new OdbcConnection( ConfigurationManager.ConnectionStrings["MSSQL"].ConnectionString );
 			connection.Open();
 			return connection;
 		}
