@@ -175,9 +175,9 @@ namespace Send_SMSMessage
             int i2 = GetPrivateProfileString("TYPE", "Number", "", temp, 255, FilePath);
             string info = temp.ToString();
 
-            // With nothing saved, the first number is chosen. With no numbers loaded, nothing is
-            // selected and btnSend_Click refuses to send.
-            if (info == "")
+            // With nothing saved, or a saved number that is no longer in the list, the first number
+            // is chosen. With no numbers loaded, nothing is selected and btnSend_Click refuses to send.
+            if (info == "" || !cboPhoneNumber.Items.Contains(info))
             {
                 if (cboPhoneNumber.Items.Count > 0) cboPhoneNumber.SelectedIndex = 0;
             }
@@ -495,9 +495,9 @@ namespace Send_SMSMessage
 						// INTIME is a 14-character local timestamp with no separators, the same
 						// width as the REQTIME literal.
 						oleDbCmd.Parameters.AddWithValue( "?", System.DateTime.Now.ToString( "yyyyMMddHHmmss" ) );
-						// Hyphens are removed here: "010-1234-5678" becomes "01012345678". Spaces
-						// are not removed.
-						oleDbCmd.Parameters.AddWithValue( "?", this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["ALCELL"].Index].Value.ToString().Replace( "-", "" ) );
+						// Hyphens and spaces are removed here, as sbCheckPhoneNumber ignores them:
+						// "010 1234-5678" becomes "01012345678".
+						oleDbCmd.Parameters.AddWithValue( "?", this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["ALCELL"].Index].Value.ToString().Replace( "-", "" ).Replace( " ", "" ) );
 						// The same sender number is used for every row in this send.
 						oleDbCmd.Parameters.AddWithValue( "?", this.cboPhoneNumber.Text );
 						oleDbCmd.Parameters.AddWithValue( "?", this.txtMessage.Text.Trim() );
@@ -519,19 +519,20 @@ namespace Send_SMSMessage
 			string pstrSql = "";
 
             if (MessageBox.Show("MSSQL 데이터를 삭제하고 DB2에서 가져옵니다. " + "\r\n\r\n" + "진행하시겠습니까?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            using (OdbcTransaction tx = oleDbCn.BeginTransaction())
             {
-                // ConnectionDB2 swallows its own exceptions. If the host cannot be reached, the
-                // connection stays closed and the error only shows at the first Fill, after the
-                // local tables have already been deleted.
+                // ConnectionDB2 shows its own error. If the host still cannot be reached, nothing
+                // is deleted.
                 if (mDbConnection.State != ConnectionState.Open)
                 {
                     ConnectionDB2();
+                    if (mDbConnection.State != ConnectionState.Open) return;
                 }
 
-                // The three deletes and every insert below run as separate commands with no
-                // transaction. A failure partway through leaves only the rows inserted up to that
-                // point.
+                // The three deletes and every insert below run in one transaction. A failure
+                // partway through rolls it back, leaving the local tables as they were.
                 oleDbCmd.Connection = oleDbCn;
+                oleDbCmd.Transaction = tx;
                 pstrSql = "";
                 pstrSql = " DELETE FROM FENBETO_ADDEPP" + "\r" + "\n";
                 oleDbCmd.CommandText = pstrSql;
@@ -666,6 +667,7 @@ namespace Send_SMSMessage
                     oleDbCmd.ExecuteNonQuery();
                     oleDbCmd.Parameters.Clear();
                 }
+                tx.Commit();
 
                 this.status.Text = "Message :  동기화 작업이 완료 되었습니다.";
                 // GA02DP was rebuilt above, so the sender list is reloaded from it.
@@ -679,12 +681,13 @@ namespace Send_SMSMessage
 			{
 				string connString = System.Configuration.ConfigurationManager.ConnectionStrings["DB2"].ConnectionString;
 				mDbConnection.ConnectionString = connString;
-				// The catch is empty, so callers must check the connection State rather than
-				// expect an exception.
+				// The catch shows the error, so callers must check the connection State rather
+				// than expect an exception.
 				mDbConnection.Open();
 			}
-			catch
+			catch( Exception ex )
 			{
+				MessageBox.Show( ex.Message );
 			}
 		}
 
@@ -918,6 +921,8 @@ namespace Send_SMSMessage
 				{
 					components.Dispose();
 				}
+				if (oleDbCn != null) oleDbCn.Dispose();
+				if (mDbConnection != null) mDbConnection.Dispose();
 			}
 			base.Dispose( disposing );
 		}		

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Odbc;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -44,11 +45,39 @@ namespace Send_SMSMessage.Tests
 			Db.LoadStaff();
 			Db.LoadSenders( "02-0000-0000" );
 
+			Action unchanged = () =>
+			{
+				Assert.Equal( new[] { "02-0000-0000" }, Db.Column( "SELECT PHONENUMBER FROM FENBETO_GA02DP" ) );
+				Assert.Equal( 12, Db.Column( "SELECT ADDECD FROM FENBETO_ADDEPP" ).Count );
+				Assert.Equal( 8, Db.Column( "SELECT AKSANO FROM FENBETO_AKSAWP" ).Count );
+			};
+
 			Window.Run( w =>
 			{
 				using( Dialogs dialogs = new Dialogs( Dialogs.Press( DialogResult.No ) ) ) w.Click( "btnSynchronization" );
-				Assert.Equal( new[] { "02-0000-0000" }, Db.Column( "SELECT PHONENUMBER FROM FENBETO_GA02DP" ) );
-				Assert.Equal( 12, Db.Column( "SELECT ADDECD FROM FENBETO_ADDEPP" ).Count );
+				unchanged();
+
+				// A host that refuses the login shows its error, and a host row that the local table
+				// cannot hold rolls the sync back: either way the local tables stay as they were.
+				using( OdbcConnection host = Db.Open( "DB2" ) )
+				{
+					try
+					{
+						Db.Command( host, "ALTER DATABASE sldblib CONNECTION LIMIT 0" ).ExecuteNonQuery();
+						w.Get<OdbcConnection>( "mDbConnection" ).Close();
+						using( Dialogs dialogs = new Dialogs( Dialogs.Press( DialogResult.Yes ), Dialogs.Press( DialogResult.OK ) ) ) w.Click( "btnSynchronization" );
+						unchanged();
+
+						Db.Command( host, "ALTER DATABASE sldblib CONNECTION LIMIT -1; INSERT INTO SLDBLIB.AKSAWP VALUES ('A010', '김두번', 'R1', '1010', '', ''); " +
+							"INSERT INTO SLDBLIB.AKSAWQ VALUES ('A010', encode(convert_to('010-1010-5678, 010-2020-5678', 'UTF8'), 'base64'))" ).ExecuteNonQuery();
+						using( Dialogs dialogs = new Dialogs( Dialogs.Press( DialogResult.Yes ) ) ) Assert.Throws<OdbcException>( () => w.Click( "btnSynchronization" ) );
+						unchanged();
+					}
+					finally
+					{
+						Db.Command( host, "ALTER DATABASE sldblib CONNECTION LIMIT -1; DELETE FROM SLDBLIB.AKSAWP WHERE AKSANO = 'A010'; DELETE FROM SLDBLIB.AKSAWQ WHERE ALSANO = 'A010'" ).ExecuteNonQuery();
+					}
+				}
 
 				using( Dialogs dialogs = new Dialogs( Dialogs.Press( DialogResult.Yes ) ) ) w.Click( "btnSynchronization" );
 				Assert.Equal( "Message :  동기화 작업이 완료 되었습니다.", w.Status );
@@ -240,7 +269,7 @@ namespace Send_SMSMessage.Tests
 			Window.Run( w =>
 			{
 				w.Choose( "cboGBN", "[10]" );
-				w.Enter( "txtPhoneNumber", "010-2222-3333" );
+				w.Enter( "txtPhoneNumber", "010 2222-3333" );
 				w.SetCell( "spdList", 0, "CHK", false );
 				using( Dialogs dialogs = new Dialogs( Dialogs.Press( DialogResult.OK ) ) ) w.Click( "btnSend" );
 				Assert.Equal( new[] { "01022223333" }, Db.Column( "SELECT CALLPHONE FROM SUREMSG" ) );
@@ -349,6 +378,10 @@ namespace Send_SMSMessage.Tests
 
 			Window.Run( w => w.Get<ComboBox>( "cboPhoneNumber" ).SelectedIndex = 1 );
 			Window.Run( w => Assert.Equal( "02-2000-1000", w.Get<ComboBox>( "cboPhoneNumber" ).Text ) );
+
+			// A kept number that is no longer in the list gives way to the first.
+			Db.LoadSenders( "031-700-2000" );
+			Window.Run( w => Assert.Equal( "031-700-2000", w.Get<ComboBox>( "cboPhoneNumber" ).Text ) );
 		}
 	}
 }

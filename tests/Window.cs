@@ -156,13 +156,14 @@ namespace Send_SMSMessage.Tests
 	}
 
 	/// <summary>
-	/// The window's own database, reached through ODBC with the connection strings of App.config.
+	/// The window's own database and the DB2 host, reached through ODBC with the connection strings
+	/// of App.config.
 	/// </summary>
 	public static class Db
 	{
 		public static int Exec( string sql, params object[] values )
 		{
-			using( OdbcConnection connection = Open() )
+			using( OdbcConnection connection = Open( "MSSQL" ) )
 			{
 				return Command( connection, sql, values ).ExecuteNonQuery();
 			}
@@ -170,7 +171,7 @@ namespace Send_SMSMessage.Tests
 
 		public static List<string> Column( string sql, params object[] values )
 		{
-			using( OdbcConnection connection = Open() )
+			using( OdbcConnection connection = Open( "MSSQL" ) )
 			{
 				DataTable table = new DataTable();
 				new OdbcDataAdapter( Command( connection, sql, values ) ).Fill( table );
@@ -178,14 +179,14 @@ namespace Send_SMSMessage.Tests
 			}
 		}
 
-		private static OdbcConnection Open()
+		public static OdbcConnection Open( string name )
 		{
-			OdbcConnection connection = new OdbcConnection( ConfigurationManager.ConnectionStrings["MSSQL"].ConnectionString );
+			OdbcConnection connection = new OdbcConnection( ConfigurationManager.ConnectionStrings[name].ConnectionString );
 			connection.Open();
 			return connection;
 		}
 
-		private static OdbcCommand Command( OdbcConnection connection, string sql, object[] values )
+		public static OdbcCommand Command( OdbcConnection connection, string sql, params object[] values )
 		{
 			OdbcCommand command = new OdbcCommand( sql, connection );
 			foreach( object value in values ) command.Parameters.AddWithValue( "?", value );
