@@ -16,8 +16,8 @@ namespace Send_SMSMessage
 	/// </summary>
 	public class frmSendSMSMessage : System.Windows.Forms.Form
 	{
-		private System.Data.Odbc.OdbcConnection oleDbCn;
-		private System.Data.Odbc.OdbcCommand oleDbCmd;
+		private System.Data.Odbc.OdbcConnection msSqlCn;
+		private System.Data.Odbc.OdbcCommand msSqlCmd;
 		private System.Data.Odbc.OdbcConnection mDbConnection;
 		private System.Data.Odbc.OdbcCommand mDbCommand;
 		private System.Windows.Forms.Panel panel1;
@@ -96,11 +96,11 @@ namespace Send_SMSMessage
 
 		private void ConnectionMSSQL()
 		{
-			oleDbCn.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["MSSQL"].ConnectionString;
-			oleDbCn.Open();
+			msSqlCn.ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["MSSQL"].ConnectionString;
+			msSqlCn.Open();
 			// Every query in the form shares this one command object. Each caller sets Connection
 			// and CommandText and clears Parameters, so no caller inherits another's state.
-			oleDbCmd = new OdbcCommand();
+			msSqlCmd = new OdbcCommand();
 
 		}
 
@@ -108,9 +108,9 @@ namespace Send_SMSMessage
 		{
 			// The connections are created here because the Connection methods only set the string
 			// and open.
-			oleDbCn = new OdbcConnection();
+			msSqlCn = new OdbcConnection();
 			mDbConnection = new System.Data.Odbc.OdbcConnection();
-			// This must run before sbComboSetting and sbComboSettingGRP, which use oleDbCmd
+			// This must run before sbComboSetting and sbComboSettingGRP, which use msSqlCmd
 			// created here.
 			ConnectionMSSQL();
 			ConnectionDB2();
@@ -156,10 +156,10 @@ namespace Send_SMSMessage
 			pstrSql = "";
 			pstrSql += "SELECT phonenumber FROM FENBETO_GA02DP WHERE 1=1 ORDER BY iseq";
 
-			oleDbCmd.Connection = this.oleDbCn;
-			oleDbCmd.CommandText = pstrSql;
+			msSqlCmd.Connection = this.msSqlCn;
+			msSqlCmd.CommandText = pstrSql;
 
-			OdbcDataAdapter ad = new OdbcDataAdapter( oleDbCmd );
+			OdbcDataAdapter ad = new OdbcDataAdapter( msSqlCmd );
 			DataTable dt = new DataTable();
 
 			ad.Fill( dt );
@@ -195,10 +195,10 @@ namespace Send_SMSMessage
 			pstrSql = "";
 			pstrSql += "SELECT grp_name FROM FENBETO_GRPLIST WHERE 1=1  GROUP BY grp_name " ;
 
-			oleDbCmd.Connection = this.oleDbCn;
-			oleDbCmd.CommandText = pstrSql;
+			msSqlCmd.Connection = this.msSqlCn;
+			msSqlCmd.CommandText = pstrSql;
 
-			OdbcDataAdapter ad = new OdbcDataAdapter( oleDbCmd );
+			OdbcDataAdapter ad = new OdbcDataAdapter( msSqlCmd );
 			DataTable dt = new DataTable();
 
 			ad.Fill( dt );
@@ -264,24 +264,24 @@ namespace Send_SMSMessage
 				pstrSql += "   AND  ADDECD <> '301B'" + "\r" + "\n";
 				pstrSql += " ORDER BY ADDECD " + "\r" + "\n";
 
-				oleDbCmd.Connection = this.oleDbCn;
-				oleDbCmd.CommandText = pstrSql;
-				oleDbCmd.Parameters.Clear();
+				msSqlCmd.Connection = this.msSqlCn;
+				msSqlCmd.CommandText = pstrSql;
+				msSqlCmd.Parameters.Clear();
 				// ODBC binds "?" by position, so a value is added only when the SQL above has a
 				// placeholder. The "00" and "50" branches have none, and "40" and the default
 				// branch have exactly one.
 				if( pstrCode != "00" && pstrCode != "50" )
 				{
-					oleDbCmd.Parameters.AddWithValue( "?", pstrCode );
+					msSqlCmd.Parameters.AddWithValue( "?", pstrCode );
 				}
 				
-				OdbcDataAdapter ad = new OdbcDataAdapter( oleDbCmd );
+				OdbcDataAdapter ad = new OdbcDataAdapter( msSqlCmd );
 				DataTable dt = new DataTable();
 
 				ad.Fill( dt );
 				// Clearing after Fill keeps this parameter out of later commands on the shared
-				// oleDbCmd.
-				oleDbCmd.Parameters.Clear();
+				// msSqlCmd.
+				msSqlCmd.Parameters.Clear();
 				for( int i = 0; i < dt.Rows.Count; i++ )
 				{
 					this.spdBSCD.winSpread_Sheet1.Rows.Count += 1;
@@ -318,16 +318,16 @@ namespace Send_SMSMessage
 				pstrSql += "   AND SUBSTRING(AKSANO,1,1) not in ( 'T','P','R','S' ) " + "\r" + "\n"; 
 				pstrSql += " ORDER BY ADDECD " + "\r" + "\n";
 
-				oleDbCmd.Connection = this.oleDbCn;
-				oleDbCmd.CommandText = pstrSql;
-				oleDbCmd.Parameters.Clear();
-				oleDbCmd.Parameters.AddWithValue( "?", this.spdBSCD.winSpread_Sheet1.Cells[i, this.spdBSCD.winSpread_Sheet1.Columns["ADDECD"].Index].Value.ToString() );
+				msSqlCmd.Connection = this.msSqlCn;
+				msSqlCmd.CommandText = pstrSql;
+				msSqlCmd.Parameters.Clear();
+				msSqlCmd.Parameters.AddWithValue( "?", this.spdBSCD.winSpread_Sheet1.Cells[i, this.spdBSCD.winSpread_Sheet1.Columns["ADDECD"].Index].Value.ToString() );
 				
-				OdbcDataAdapter ad = new OdbcDataAdapter( oleDbCmd );
+				OdbcDataAdapter ad = new OdbcDataAdapter( msSqlCmd );
 				DataTable dt = new DataTable();
 			
 				ad.Fill( dt );
-				oleDbCmd.Parameters.Clear();
+				msSqlCmd.Parameters.Clear();
 				for( int j = 0; j < dt.Rows.Count; j++ )
 				{
 					this.spdList.winSpread_Sheet1.Rows.Count += 1;
@@ -364,17 +364,17 @@ namespace Send_SMSMessage
 			pstrSql += "   AND SUBSTRING(AKSANO,1,1) not in ( 'T','P','R','S' ) " + "\r" + "\n"; 
 			pstrSql += " ORDER BY ADDECD " + "\r" + "\n";
 
-			oleDbCmd.Connection = this.oleDbCn;
-			oleDbCmd.CommandText = pstrSql;
-			oleDbCmd.Parameters.Clear();
+			msSqlCmd.Connection = this.msSqlCn;
+			msSqlCmd.CommandText = pstrSql;
+			msSqlCmd.Parameters.Clear();
 			// This is a substring match: "kim" becomes "%kim%". An empty box matches every name.
-			oleDbCmd.Parameters.AddWithValue( "?", "%" + rsUSER + "%" );
+			msSqlCmd.Parameters.AddWithValue( "?", "%" + rsUSER + "%" );
 				
-			OdbcDataAdapter ad = new OdbcDataAdapter( oleDbCmd );
+			OdbcDataAdapter ad = new OdbcDataAdapter( msSqlCmd );
 			DataTable dt = new DataTable();
 			
 			ad.Fill( dt );
-			oleDbCmd.Parameters.Clear();
+			msSqlCmd.Parameters.Clear();
 			for( int j = 0; j < dt.Rows.Count; j++ )
 			{
 				this.spdList.winSpread_Sheet1.Rows.Count += 1;
@@ -439,7 +439,7 @@ namespace Send_SMSMessage
 			{
 
 				// Open ConnectionDB
-				if( oleDbCn.State != System.Data.ConnectionState.Open )
+				if( msSqlCn.State != System.Data.ConnectionState.Open )
 				{
 					ConnectionMSSQL();
 				}
@@ -489,23 +489,23 @@ namespace Send_SMSMessage
 						pstrSql += "                    'M'";
 						pstrSql += "                   )";
 
-						oleDbCmd.Connection = oleDbCn;
-						oleDbCmd.CommandText = pstrSql;
-						oleDbCmd.Parameters.Clear();
+						msSqlCmd.Connection = msSqlCn;
+						msSqlCmd.CommandText = pstrSql;
+						msSqlCmd.Parameters.Clear();
 						// INTIME is a 14-character local timestamp with no separators, the same
 						// width as the REQTIME literal.
-						oleDbCmd.Parameters.AddWithValue( "?", System.DateTime.Now.ToString( "yyyyMMddHHmmss" ) );
+						msSqlCmd.Parameters.AddWithValue( "?", System.DateTime.Now.ToString( "yyyyMMddHHmmss" ) );
 						// Hyphens and spaces are removed here, as sbCheckPhoneNumber ignores them:
 						// "010 1234-5678" becomes "01012345678".
-						oleDbCmd.Parameters.AddWithValue( "?", this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["ALCELL"].Index].Value.ToString().Replace( "-", "" ).Replace( " ", "" ) );
+						msSqlCmd.Parameters.AddWithValue( "?", this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["ALCELL"].Index].Value.ToString().Replace( "-", "" ).Replace( " ", "" ) );
 						// The same sender number is used for every row in this send.
-						oleDbCmd.Parameters.AddWithValue( "?", this.cboPhoneNumber.Text );
-						oleDbCmd.Parameters.AddWithValue( "?", this.txtMessage.Text.Trim() );
+						msSqlCmd.Parameters.AddWithValue( "?", this.cboPhoneNumber.Text );
+						msSqlCmd.Parameters.AddWithValue( "?", this.txtMessage.Text.Trim() );
 
 						// ExecuteNonQuery returns the rows inserted, so the total counts queued
 						// messages, not checked rows.
-						pintCnt += oleDbCmd.ExecuteNonQuery();
-						oleDbCmd.Parameters.Clear();
+						pintCnt += msSqlCmd.ExecuteNonQuery();
+						msSqlCmd.Parameters.Clear();
 					}
 				}
 
@@ -519,7 +519,7 @@ namespace Send_SMSMessage
 			string pstrSql = "";
 
             if (MessageBox.Show("MSSQL 데이터를 삭제하고 DB2에서 가져옵니다. " + "\r\n\r\n" + "진행하시겠습니까?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-            using (OdbcTransaction tx = oleDbCn.BeginTransaction())
+            using (OdbcTransaction tx = msSqlCn.BeginTransaction())
             {
                 // ConnectionDB2 shows its own error. If the host still cannot be reached, nothing
                 // is deleted.
@@ -531,22 +531,22 @@ namespace Send_SMSMessage
 
                 // The three deletes and every insert below run in one transaction. A failure
                 // partway through rolls it back, leaving the local tables as they were.
-                oleDbCmd.Connection = oleDbCn;
-                oleDbCmd.Transaction = tx;
+                msSqlCmd.Connection = msSqlCn;
+                msSqlCmd.Transaction = tx;
                 pstrSql = "";
                 pstrSql = " DELETE FROM FENBETO_ADDEPP" + "\r" + "\n";
-                oleDbCmd.CommandText = pstrSql;
-                oleDbCmd.ExecuteNonQuery();
+                msSqlCmd.CommandText = pstrSql;
+                msSqlCmd.ExecuteNonQuery();
 
                 pstrSql = "";
                 pstrSql = " DELETE FROM FENBETO_AKSAWP" + "\r" + "\n";
-                oleDbCmd.CommandText = pstrSql;
-                oleDbCmd.ExecuteNonQuery();
+                msSqlCmd.CommandText = pstrSql;
+                msSqlCmd.ExecuteNonQuery();
 
                 pstrSql = "";
                 pstrSql = " DELETE FROM FENBETO_GA02DP" + "\r" + "\n";
-                oleDbCmd.CommandText = pstrSql;
-                oleDbCmd.ExecuteNonQuery();
+                msSqlCmd.CommandText = pstrSql;
+                msSqlCmd.ExecuteNonQuery();
 
                 pstrSql = "";
                 pstrSql = "";
@@ -577,14 +577,14 @@ namespace Send_SMSMessage
 
                     pstrSql += "                          )" + "\r" + "\n";
 
-                    oleDbCmd.CommandText = pstrSql;
-                    oleDbCmd.Parameters.Clear();
-                    oleDbCmd.Parameters.AddWithValue("?", dt.Rows[i]["ADDECD"].ToString().Trim());
-                    oleDbCmd.Parameters.AddWithValue("?", dt.Rows[i]["ADDENM"].ToString().Trim());
-                    oleDbCmd.Parameters.AddWithValue("?", dt.Rows[i]["ADEGBN"].ToString().Trim());
-                    oleDbCmd.Parameters.AddWithValue("?", dt.Rows[i]["ADDCD4"].ToString().Trim());
-                    oleDbCmd.ExecuteNonQuery();
-                    oleDbCmd.Parameters.Clear();
+                    msSqlCmd.CommandText = pstrSql;
+                    msSqlCmd.Parameters.Clear();
+                    msSqlCmd.Parameters.AddWithValue("?", dt.Rows[i]["ADDECD"].ToString().Trim());
+                    msSqlCmd.Parameters.AddWithValue("?", dt.Rows[i]["ADDENM"].ToString().Trim());
+                    msSqlCmd.Parameters.AddWithValue("?", dt.Rows[i]["ADEGBN"].ToString().Trim());
+                    msSqlCmd.Parameters.AddWithValue("?", dt.Rows[i]["ADDCD4"].ToString().Trim());
+                    msSqlCmd.ExecuteNonQuery();
+                    msSqlCmd.Parameters.Clear();
                 }
 
                 pstrSql = "";
@@ -622,15 +622,15 @@ namespace Send_SMSMessage
                     pstrSql += "           ? , ? , ? , ? , ? " + "\r" + "\n";
                     pstrSql += "                          )" + "\r" + "\n";
 
-                    oleDbCmd.CommandText = pstrSql;
-                    oleDbCmd.Parameters.Clear();
-                    oleDbCmd.Parameters.AddWithValue("?", dt.Rows[i]["AKSANO"].ToString().Trim());
-                    oleDbCmd.Parameters.AddWithValue("?", dt.Rows[i]["AKSANM"].ToString().Trim());
-                    oleDbCmd.Parameters.AddWithValue("?", dt.Rows[i]["ADDECD"].ToString().Trim());
-                    oleDbCmd.Parameters.AddWithValue("?", dt.Rows[i]["AKREV1"].ToString().Trim());
-                    oleDbCmd.Parameters.AddWithValue("?", dt.Rows[i]["ALCELL"].ToString().Trim());
-                    oleDbCmd.ExecuteNonQuery();
-                    oleDbCmd.Parameters.Clear();
+                    msSqlCmd.CommandText = pstrSql;
+                    msSqlCmd.Parameters.Clear();
+                    msSqlCmd.Parameters.AddWithValue("?", dt.Rows[i]["AKSANO"].ToString().Trim());
+                    msSqlCmd.Parameters.AddWithValue("?", dt.Rows[i]["AKSANM"].ToString().Trim());
+                    msSqlCmd.Parameters.AddWithValue("?", dt.Rows[i]["ADDECD"].ToString().Trim());
+                    msSqlCmd.Parameters.AddWithValue("?", dt.Rows[i]["AKREV1"].ToString().Trim());
+                    msSqlCmd.Parameters.AddWithValue("?", dt.Rows[i]["ALCELL"].ToString().Trim());
+                    msSqlCmd.ExecuteNonQuery();
+                    msSqlCmd.Parameters.Clear();
                 }
 
                 //지역번호
@@ -661,11 +661,11 @@ namespace Send_SMSMessage
                     pstrSql += "           ? " + "\r" + "\n";
                     pstrSql += "                          )" + "\r" + "\n";
 
-                    oleDbCmd.CommandText = pstrSql;
-                    oleDbCmd.Parameters.Clear();
-                    oleDbCmd.Parameters.AddWithValue("?", dt.Rows[i]["A02RST1"].ToString().Trim());
-                    oleDbCmd.ExecuteNonQuery();
-                    oleDbCmd.Parameters.Clear();
+                    msSqlCmd.CommandText = pstrSql;
+                    msSqlCmd.Parameters.Clear();
+                    msSqlCmd.Parameters.AddWithValue("?", dt.Rows[i]["A02RST1"].ToString().Trim());
+                    msSqlCmd.ExecuteNonQuery();
+                    msSqlCmd.Parameters.Clear();
                 }
                 tx.Commit();
 
@@ -728,19 +728,19 @@ namespace Send_SMSMessage
 						pstrSql += "        ?    " + "\r" + "\n";
 						pstrSql += "        )  " + "\r" + "\n";
                         
-						oleDbCmd.Connection = this.oleDbCn;
-						oleDbCmd.CommandText = pstrSql;
-						oleDbCmd.Parameters.Clear();
-						oleDbCmd.Parameters.AddWithValue( "?", pstrGrpNM );
+						msSqlCmd.Connection = this.msSqlCn;
+						msSqlCmd.CommandText = pstrSql;
+						msSqlCmd.Parameters.Clear();
+						msSqlCmd.Parameters.AddWithValue( "?", pstrGrpNM );
 						// Convert.ToString turns a null cell into "", so rows typed in by number
 						// store empty employee and department fields.
-						oleDbCmd.Parameters.AddWithValue( "?", Convert.ToString( this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["AKSANO"].Index].Value ) );
-						oleDbCmd.Parameters.AddWithValue( "?", Convert.ToString( this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["ADDECD"].Index].Value ) );
-						oleDbCmd.Parameters.AddWithValue( "?", Convert.ToString( this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["ADDENM"].Index].Value ) );
-						oleDbCmd.Parameters.AddWithValue( "?", Convert.ToString( this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["AKSANM"].Index].Value ) );
-						oleDbCmd.Parameters.AddWithValue( "?", Convert.ToString( this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["ALCELL"].Index].Value ) );
-						pintCnt += oleDbCmd.ExecuteNonQuery();
-						oleDbCmd.Parameters.Clear();
+						msSqlCmd.Parameters.AddWithValue( "?", Convert.ToString( this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["AKSANO"].Index].Value ) );
+						msSqlCmd.Parameters.AddWithValue( "?", Convert.ToString( this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["ADDECD"].Index].Value ) );
+						msSqlCmd.Parameters.AddWithValue( "?", Convert.ToString( this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["ADDENM"].Index].Value ) );
+						msSqlCmd.Parameters.AddWithValue( "?", Convert.ToString( this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["AKSANM"].Index].Value ) );
+						msSqlCmd.Parameters.AddWithValue( "?", Convert.ToString( this.spdList.winSpread_Sheet1.Cells[i, this.spdList.winSpread_Sheet1.Columns["ALCELL"].Index].Value ) );
+						pintCnt += msSqlCmd.ExecuteNonQuery();
+						msSqlCmd.Parameters.Clear();
 						
 						// This sits inside the loop, so the status text and the group list refresh
 						// after each inserted row.
@@ -768,16 +768,16 @@ namespace Send_SMSMessage
 			pstrSql += " WHERE 1=1  " + "\r" + "\n"; 
 			pstrSql += "   AND GRP_NAME = ? " + "\r" + "\n"; 
 
-			oleDbCmd.Connection = this.oleDbCn;
-			oleDbCmd.CommandText = pstrSql;
-			oleDbCmd.Parameters.Clear();
-			oleDbCmd.Parameters.AddWithValue( "?", cboGrp.Text.Trim() );
+			msSqlCmd.Connection = this.msSqlCn;
+			msSqlCmd.CommandText = pstrSql;
+			msSqlCmd.Parameters.Clear();
+			msSqlCmd.Parameters.AddWithValue( "?", cboGrp.Text.Trim() );
 				
-			OdbcDataAdapter ad = new OdbcDataAdapter( oleDbCmd );
+			OdbcDataAdapter ad = new OdbcDataAdapter( msSqlCmd );
 			DataTable dt = new DataTable();
 			
 			ad.Fill( dt );
-			oleDbCmd.Parameters.Clear();
+			msSqlCmd.Parameters.Clear();
 			for( int i = 0; i < dt.Rows.Count; i++ )
 			{
 				this.spdList.winSpread_Sheet1.Rows.Count += 1;
@@ -804,14 +804,14 @@ namespace Send_SMSMessage
 			pstrSql += " WHERE 1=1  " + "\r" + "\n"; 
 			pstrSql += "   AND GRP_NAME = ? " + "\r" + "\n"; 
 
-			oleDbCmd.Connection = this.oleDbCn;
-			oleDbCmd.CommandText = pstrSql;
-			oleDbCmd.Parameters.Clear();
+			msSqlCmd.Connection = this.msSqlCn;
+			msSqlCmd.CommandText = pstrSql;
+			msSqlCmd.Parameters.Clear();
 			// With no group selected the text is empty, and the delete matches only rows whose
 			// name equals that.
-			oleDbCmd.Parameters.AddWithValue( "?", cboGrp.Text.Trim() );
-			pintCnt += oleDbCmd.ExecuteNonQuery();
-			oleDbCmd.Parameters.Clear();
+			msSqlCmd.Parameters.AddWithValue( "?", cboGrp.Text.Trim() );
+			pintCnt += msSqlCmd.ExecuteNonQuery();
+			msSqlCmd.Parameters.Clear();
 
 			// The group list is reloaded only when at least one row was deleted.
 			if( pintCnt > 0 )
@@ -921,7 +921,7 @@ namespace Send_SMSMessage
 				{
 					components.Dispose();
 				}
-				if (oleDbCn != null) oleDbCn.Dispose();
+				if (msSqlCn != null) msSqlCn.Dispose();
 				if (mDbConnection != null) mDbConnection.Dispose();
 			}
 			base.Dispose( disposing );
