@@ -172,7 +172,7 @@ namespace Send_SMSMessage
             StringBuilder temp = new StringBuilder(255);
             // This reads back the sender number written in FormClosed, so the last sender used is
             // offered again on the next start.
-            int i2 = GetPrivateProfileString("TYPE", "Number", "", temp, 255, FilePath);
+            GetPrivateProfileString("TYPE", "Number", "", temp, 255, FilePath);
             string info = temp.ToString();
 
             // With nothing saved, or a saved number that is no longer in the list, the first number
@@ -862,10 +862,7 @@ namespace Send_SMSMessage
 		/// </summary>
 		private bool sbCheckPhoneNumber( string rsPhoneNumber )
 		{
-			bool pstrResult = true;
-
 			int pintCNT = 11;
-			int count = 0;
 
 			char[] pstrCharTo = rsPhoneNumber.Replace( "-", "" ).Replace( " ", "" ).ToCharArray();
 			// The header is taken only when there are at least three characters, so short input
@@ -889,14 +886,14 @@ namespace Send_SMSMessage
 				try
 				{
 					// Any non-digit character makes int.Parse throw, which returns false.
-					int ii = int.Parse( pstrCharTo[i].ToString() );	// int 확인.
+					int.Parse( pstrCharTo[i].ToString() );	// int 확인.
 				}
-				catch( Exception exp )
+				catch( Exception )
 				{
 					return false;
 				}
 			}
-			return pstrResult;
+			return true;
 		}
 
 		private void btnClear_Click(object sender, System.EventArgs e)
@@ -907,7 +904,7 @@ namespace Send_SMSMessage
         private void frmSendSMSMessage_FormClosed(object sender, FormClosedEventArgs e)
         {
             // This saves the sender number on close for sbComboSetting to read back.
-            WritePrivateProfileString("TYPE", "Number", this.cboPhoneNumber.Text.ToString(), FilePath);
+            WritePrivateProfileString("TYPE", "Number", this.cboPhoneNumber.Text, FilePath);
         }
 
 		/// <summary>
