@@ -10,9 +10,9 @@ using Xunit;
 namespace Send_SMSMessage.Tests
 {
 	/// <summary>
-	/// One test for each job of the window (../shared/JOBS.md), then the rules those jobs rest on.
+	/// One test for each task of the window, then the rules those tasks rest on.
 	/// </summary>
-	public class JobTests
+	public class WindowTests
 	{
 		private const string NotValid = "유효하지않는 번호입니다.";
 
